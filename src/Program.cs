@@ -7,6 +7,8 @@ namespace AllahInstaller
 {
     internal class Program
     {
+        static string mirror = Environment.GetEnvironmentVariable("INSTALLER_MIRROR") ?? @"https://downloads.example/client_mirror";
+
         static void Main(string[] args)
         {
             Console.WriteLine("AllahClient Installer");
@@ -41,7 +43,7 @@ namespace AllahInstaller
             Console.WriteLine("Downloading latest AllahClient release...");
             Directory.SetCurrentDirectory(mcpath);
             using (WebClient wb = new WebClient())
-               wb.DownloadFile(@"https://downloads.example/client_mirror/release/latest/latest.zip", "latest.zip");
+               wb.DownloadFile(mirror + "/release/latest/latest.zip", "latest.zip");
 
             Console.WriteLine("Downloading was succesful! Unpacking to " + mcpath);
             ZipFile.ExtractToDirectory("latest.zip", "AllahClientRelease");
@@ -60,7 +62,7 @@ namespace AllahInstaller
             Console.WriteLine("Downloading latest AllahClient beta...");
             Directory.SetCurrentDirectory(mcpath);
             using (WebClient wb = new WebClient())
-                wb.DownloadFile(@"https://downloads.example/client_mirror/beta/latest/latest.zip", "latest.zip");
+                wb.DownloadFile(mirror + "/beta/latest/latest.zip", "latest.zip");
 
             Console.WriteLine("Downloading was succesful! Unpacking to " + mcpath);
             ZipFile.ExtractToDirectory("latest.zip", "AllahClientBeta");
