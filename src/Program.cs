@@ -46,7 +46,7 @@ namespace AllahInstaller
                wb.DownloadFile(mirror + "/release/latest/latest.zip", "latest.zip");
 
             Console.WriteLine("Downloading was succesful! Unpacking to " + mcpath);
-            ZipFile.ExtractToDirectory("latest.zip", "AllahClientRelease");
+            ZipFile.ExtractToDirectory("latest.zip", "AllahClientRelease", true);
           
 
             Console.WriteLine("Succesfully installed!");
@@ -65,7 +65,7 @@ namespace AllahInstaller
                 wb.DownloadFile(mirror + "/beta/latest/latest.zip", "latest.zip");
 
             Console.WriteLine("Downloading was succesful! Unpacking to " + mcpath);
-            ZipFile.ExtractToDirectory("latest.zip", "AllahClientBeta");
+            ZipFile.ExtractToDirectory("latest.zip", "AllahClientBeta", true);
 
             
             Console.WriteLine("Succesfully installed!");
